@@ -1021,10 +1021,9 @@ namespace 職ルート提案くん
 		/* 終了時にデフォルトで出力 */
 		private void Form1_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			// The path here is relative, so it is resolved against the current directory at close
-			// time. Startup reads default.txt through the directory captured when the form was
-			// created.
-			fileIO.Output_File("default.txt", listBox1, 1);
+			// Written to the same path that startup reads, whatever directory a file dialog has
+			// moved to since.
+			fileIO.Output_File(pass + "\\default.txt", listBox1, 1);
 		}
 
 
@@ -1162,8 +1161,8 @@ namespace 職ルート提案くん
 			{
 				if (!listBox2.Items[listBox2.SelectedIndex].ToString().Contains("-"))
 				{
-					// This removes the row from the display only. job_route is not changed until
-					// MokuhyouSet runs again.
+					// job_route is kept aligned with listBox2, so the same index is removed from both.
+					共通.job_route.RemoveAt(listBox2.SelectedIndex);
 					listBox2.Items.Remove(listBox2.Items[listBox2.SelectedIndex]);
 					textBox1.Text = "削除しました";
 				}
