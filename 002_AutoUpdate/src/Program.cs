@@ -27,14 +27,16 @@ namespace AutoUpdate
                 { "version", nowVersion }
             };
             var content = new FormUrlEncodedContent(param);
-            var url = "https://updates.example/tool/SyokuCheckUpdate.php";
+            //  サーバーの場所は環境変数 AUTOUPDATE_SERVER で変えられる(未設定なら本番)
+            var server = Environment.GetEnvironmentVariable("AUTOUPDATE_SERVER") ?? "https://updates.example/tool/";
+            var url = server + "SyokuCheckUpdate.php";
 
             //  サーバーに送信
             HttpClient client = new HttpClient();
             await (await client.PostAsync(url, content)).Content.ReadAsStringAsync();
             
             //  サーバーにバージョン確認のためのリクエストの発行
-            HttpResponseMessage response = await client.GetAsync("https://updates.example/tool/" + name + "/latest.txt");
+            HttpResponseMessage response = await client.GetAsync(server + name + "/latest.txt");
             //  バージョン確認のためのレスポンスを変数に格納
             string latestVersion = response.Content.ReadAsStringAsync().Result;
 
@@ -58,7 +60,7 @@ namespace AutoUpdate
                 //  Acceptヘッダーの指定
                 wc.Headers.Add("Accept", "text/html,application/xhtml+xml,application/xml;q=0.9,image/avif,image/webp,image/apng,*/*;q=0.8,application/signed-exchange;v=b3;q=0.7");
                 //  バージョンが新しいほうのソフトのEXEをダウンロードする
-                wc.DownloadFile("https://updates.example/tool/" + latestVersion + "/" + fileName, "./updates/" + fileName);
+                wc.DownloadFile(server + latestVersion + "/" + fileName, "./updates/" + fileName);
                 wc.Dispose();
                 //  バージョンが古いほうのEXEファイルの削除
                 File.Delete("./" + fileName);
