@@ -8,6 +8,8 @@ namespace 職ルート提案くん
 	/* リストのファイル入出力 */
 	public class FileIO
 	{
+		SearchZentei search = new SearchZentei();
+
 		/* mode 0:表示のまま全部　mode 1:職業名だけ(見出しの行は書かない) */
 		public string Output_File(string path, ListBox list, int mode)
 		{
@@ -28,7 +30,7 @@ namespace 職ルート提案くん
 				return path + "が見つからないので読み込みませんでした。";
 			foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
 			{
-				if (共通.job_list.Exists(job => job.name == line) && !list.Items.Contains(line))
+				if (search.Search_Syoku(line) != null && !list.Items.Contains(line))
 					list.Items.Add(line);
 			}
 			return path + "を読み込みました。";
