@@ -85,4 +85,32 @@ public class AutoUpdateTests : IDisposable
 		Assert.Contains("アップデートはありませんでした。", RunUpdater("1.0.0.0"));
 		Assert.Equal("old", File.ReadAllText(Path.Combine(work, Name + ".exe")));
 	}
+
+	[Fact]
+	public void Versions_AreComparedPartByPart()
+	{
+		// Side by side, the digits of 1.10 (110) outnumber those of 2.0 (20).
+		File.WriteAllText(Path.Combine(root, "site", Name, "latest.txt"), "1.10.0.0");
+		Assert.Contains("アップデートはありませんでした。", RunUpdater("2.0.0.0"));
+
+		File.WriteAllText(Path.Combine(root, "site", Name, "latest.txt"), "2.0");
+		Directory.CreateDirectory(Path.Combine(root, "site", "2.0"));
+		File.Copy("AutoUpdate.exe", Path.Combine(root, "site", "2.0", Name + ".exe"));
+		Assert.Contains("アップデートが終了しました。", RunUpdater("1.10.0.0"));
+		Assert.Equal(File.ReadAllBytes("AutoUpdate.exe"), File.ReadAllBytes(Path.Combine(work, Name + ".exe")));
+	}
+
+	[Fact]
+	public void LatestTxt_EndingInALineBreakUpdates_AndAnErrorPageIsNoVersion()
+	{
+		// No latest.txt: the server answers 404 with an HTML page.
+		Assert.DoesNotContain("アップデート", RunUpdater("1.0.0.0"));
+		Assert.Equal("old", File.ReadAllText(Path.Combine(work, Name + ".exe")));
+
+		File.WriteAllText(Path.Combine(root, "site", Name, "latest.txt"), "1.0.0.1\r\n");
+		Directory.CreateDirectory(Path.Combine(root, "site", "1.0.0.1"));
+		File.Copy("AutoUpdate.exe", Path.Combine(root, "site", "1.0.0.1", Name + ".exe"));
+		Assert.Contains("アップデートが終了しました。", RunUpdater("1.0.0.0"));
+		Assert.Equal(File.ReadAllBytes("AutoUpdate.exe"), File.ReadAllBytes(Path.Combine(work, Name + ".exe")));
+	}
 }

@@ -37,11 +37,13 @@ namespace AutoUpdate
             
             //  サーバーにバージョン確認のためのリクエストの発行
             HttpResponseMessage response = await client.GetAsync(server + name + "/latest.txt");
-            //  バージョン確認のためのレスポンスを変数に格納
-            string latestVersion = response.Content.ReadAsStringAsync().Result;
+            //  エラーページはバージョンではないので、ここで止める
+            response.EnsureSuccessStatusCode();
+            //  バージョン確認のためのレスポンスを変数に格納(末尾の改行などは除く)
+            string latestVersion = response.Content.ReadAsStringAsync().Result.Trim();
 
-            //  .txtから抽出したレスポンスの数値とコマンドライン引数で与えられた要素から抽出した数値を比較し、.txtの数値のほうが大きい場合の処理
-            if(Convert.ToInt32(Regex.Replace(latestVersion, @"[^0-9]", "")) > Convert.ToInt32(Regex.Replace(nowVersion, @"[^0-9]", "")))
+            //  .txtのバージョンとコマンドライン引数で与えられたバージョンを区切りごとに比較し、.txtのほうが新しい場合の処理
+            if(Version.Parse(latestVersion) > Version.Parse(nowVersion))
             {
                 //  アップデートを行うためにダウンロードするファイルに必要な事前処理
                 foreach (var p in Process.GetProcessesByName(name))
