@@ -1007,8 +1007,8 @@ namespace 職ルート提案くん
 				/* 保存後にメッセージ */
 				if (result == DialogResult.OK)
 				{
-					// Mode 0 writes the target route list. The master list at 978 and 943 uses
-					// mode 1.
+					// Mode 0 writes the target route list. The master list in button4_Click and
+					// Form1_FormClosed uses mode 1.
 					textBox1.Text = fileIO.Output_File(savewindow.FileName, listBox2, 0) +"に保存しました。";
 				}
 			}
