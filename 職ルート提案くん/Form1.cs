@@ -798,7 +798,7 @@ namespace 職ルート提案くん
 		public void MokuhyouSet(bool disable)
 		{
 			string str = "-";
-			bool keika = false;
+			bool mikakutei = false;
 
 			/* リストボックスに追加しとく  */
 			if (comboBox2.Text != "" && !comboBox2.Text.Contains(str))
@@ -855,7 +855,7 @@ namespace 職ルート提案くん
 							if(共通.job_list[i].zentei[j].name == "？")
 							{
 								textBox1.Text += "\r\n※この職業は未確定です\r\n";
-								keika = true;
+								mikakutei = true;
 							}
 						}
 					}
@@ -905,7 +905,7 @@ namespace 職ルート提案くん
 					textBox1.Text += "--------------------------\r\n";
 				}
 
-				if (keika == true)
+				if (mikakutei == true)
 				{
 					textBox1.Text += "※未確定の職業は合計必要レベルに含まれません！\r\n";
 				}
